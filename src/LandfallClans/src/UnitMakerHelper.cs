@@ -1,20 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using UnityEngine;
-using Landfall.TABS.AI;
-using Landfall.TABS.AI.Actions;
-using Landfall.TABS.AI.Navigation;
-using UnityEngine.Events;
-using Sirenix.OdinInspector;
-using Sirenix.Serialization;
-using Landfall.TABS.AI.Actions.Motion;
-using Landfall.TABS.AI.Actions.Movement;
 using System.Collections.Generic;
 using System.Linq;
-using Landfall.TABS.AI.UnitState;
-using Unity.Mathematics;
-using Unity.Entities;
-using UnityEngine.Serialization;
 
 namespace Landfall.TABS
 {

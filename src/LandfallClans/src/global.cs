@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 
 using Landfall.TABS;
-using Sirenix.Serialization;
 using UnityEngine;
 
 [global::System.Serializable]

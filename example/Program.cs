@@ -1,0 +1,26 @@
+// Plays the game's part: BepInEx loads the plug-in, then the Halfling faction is shown.
+using System;
+using System.Linq;
+using Landfall.TABS;
+using UnityEngine;
+
+namespace Example
+{
+    public static class Program
+    {
+        public static void Main()
+        {
+            new GameObject("BepInEx_Manager").AddComponent<Launcher>(); // runs Awake, as BepInEx does
+            Faction faction = LandfallUnitDatabase.GetDatabase().Factions[7];
+            Console.WriteLine("Faction 7: " + faction.Entity.Name + ", " + faction.Units.Count + " units");
+            foreach (UnitBlueprint unit in faction.Units)
+            {
+                Console.WriteLine("- " + unit.Entity.Name + ": cost " + unit.forceCost + ", health " + unit.health
+                    + ", speed " + unit.movementSpeedMuiltiplier
+                    + ", weapons " + (unit.RightWeapon != null ? unit.RightWeapon.name : "none") + " / " + (unit.LeftWeapon != null ? unit.LeftWeapon.name : "none")
+                    + ", props " + (unit.m_props != null ? unit.m_props.Length : 0)
+                    + ", riders " + (unit.Riders != null ? string.Join(", ", unit.Riders.Select(rider => rider.Entity.Name)) : "none"));
+            }
+        }
+    }
+}
