@@ -1,4 +1,4 @@
-// Plays the game's part: BepInEx loads the plug-in, then the Halfling faction is shown.
+// Plays the game's part: BepInEx loads the plug-in, then the Halfling faction is shown and spawned.
 using System;
 using System.Linq;
 using Landfall.TABS;
@@ -20,6 +20,18 @@ namespace Example
                     + ", weapons " + (unit.RightWeapon != null ? unit.RightWeapon.name : "none") + " / " + (unit.LeftWeapon != null ? unit.LeftWeapon.name : "none")
                     + ", props " + (unit.m_props != null ? unit.m_props.Length : 0)
                     + ", riders " + (unit.Riders != null ? string.Join(", ", unit.Riders.Select(rider => rider.Entity.Name)) : "none"));
+
+                // Spawned, as the game spawns it
+                Unit spawned = unit.Spawn(new Vector3(0f, 0f, 0f)).GetComponent<Unit>();
+                foreach (GameObject weapon in spawned.weapons)
+                {
+                    Weapon stats = weapon.GetComponent<Weapon>();
+                    Console.WriteLine("    spawned " + weapon.name + ": scale " + weapon.transform.localScale + ", range " + stats.maxRange + ", cooldown " + stats.internalCooldown);
+                }
+                if (spawned.riders.Count > 0)
+                {
+                    Console.WriteLine("    spawned riders: " + string.Join(", ", spawned.riders.Select(rider => rider.GetComponent<Unit>().unitBlueprint.Entity.Name)));
+                }
             }
         }
     }

@@ -38,6 +38,53 @@ namespace Landfall.TABS
         public float minSizeRandom = 1f;
         public string vocalRef;
         public string deathRef;
+
+        // The unit's GameObject: a copy of its UnitBase, with its weapons, moves and riders
+        public GameObject Spawn(Vector3 position)
+        {
+            GameObject unitObject = Instantiate(UnitBase);
+            unitObject.transform.position = position;
+            Unit unit = unitObject.AddComponent<Unit>();
+            unit.unitBlueprint = this;
+            unit.data = new DataHandler { head = new GameObject("Head").transform };
+            unit.data.head.parent = unitObject.transform;
+            unit.data.head.position = position + new Vector3(0f, 1f, 0f); // above the unit
+            foreach (GameObject weapon in new[] { RightWeapon, LeftWeapon })
+            {
+                if (weapon != null)
+                {
+                    unit.weapons.Add(SpawnWeapon(weapon, unitObject));
+                }
+            }
+            foreach (GameObject move in objectsToSpawnAsChildren ?? new GameObject[0])
+            {
+                unit.moves.Add(SpawnCombatMove(move, unitObject));
+            }
+            foreach (UnitBlueprint rider in Riders ?? new UnitBlueprint[0])
+            {
+                unit.riders.Add(rider.Spawn(position));
+            }
+            return unitObject;
+        }
+
+        public GameObject SpawnWeapon(GameObject weapon, GameObject unitObject)
+        {
+            return SpawnChild(weapon, unitObject);
+        }
+
+        public GameObject SpawnCombatMove(GameObject move, GameObject unitObject)
+        {
+            return SpawnChild(move, unitObject);
+        }
+
+        // A copy, never the prefab
+        private static GameObject SpawnChild(GameObject prefab, GameObject unitObject)
+        {
+            GameObject child = Instantiate(prefab);
+            child.transform.parent = unitObject.transform;
+            child.transform.position = unitObject.transform.position;
+            return child;
+        }
     }
 
     public class Faction
@@ -53,7 +100,13 @@ namespace Landfall.TABS
 
     public class Unit : MonoBehaviour
     {
+        public UnitBlueprint unitBlueprint;
         public DataHandler data;
+
+        // What was spawned for the unit
+        public List<GameObject> weapons = new List<GameObject>();
+        public List<GameObject> moves = new List<GameObject>();
+        public List<GameObject> riders = new List<GameObject>();
     }
 
     public class Weapon : MonoBehaviour
@@ -61,6 +114,14 @@ namespace Landfall.TABS
         public float maxRange = 2f;
         public float internalCooldown = 1f;
         public AttackEffect[] attackEffects;
+
+        public void Attack(Transform target)
+        {
+            foreach (AttackEffect effect in attackEffects ?? new AttackEffect[0])
+            {
+                effect.DoEffect(target);
+            }
+        }
     }
 
     public abstract class AttackEffect : MonoBehaviour

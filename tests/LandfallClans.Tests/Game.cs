@@ -17,5 +17,19 @@ namespace LandfallClans.Tests
             new GameObject("BepInEx_Manager").AddComponent<Launcher>();
             return LandfallUnitDatabase.GetDatabase();
         }
+
+        // A custom unit made as the start makes them
+        public static UnitBlueprint NewUnit(string name, string id)
+        {
+            LandfallUnitDatabase database = Database; // the mod loaded first
+            UnitBlueprint unit = CustomUnitMaker.CreateNewUnit(name, id);
+            UnitMakerHelper.NewUnitStats(unit.Entity.GUID.ToString(), unit, database.Weapons, database.CombatMoves, database.UnitBases, database.CharacterProps, database);
+            return unit;
+        }
+
+        public static Unit Spawn(UnitBlueprint unit)
+        {
+            return unit.Spawn(new Vector3(0f, 0f, 0f)).GetComponent<Unit>();
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Linq;
 using BepInEx;
+using HarmonyLib;
 
 namespace Landfall.TABS
 {
@@ -16,6 +17,8 @@ namespace Landfall.TABS
             {
                 UnitMakerHelper.NewUnitStats(unit.Entity.GUID.ToString(), unit, database.Weapons, database.CombatMoves, database.UnitBases, database.CharacterProps, database);
             }
+
+            new Harmony("landfall.clans").PatchAll(typeof(Launcher).Assembly); // SpawnPatches
         }
     }
 }

@@ -1,0 +1,34 @@
+using HarmonyLib;
+using UnityEngine;
+
+namespace Landfall.TABS
+{
+    // Joins UnitMakerHelper's edits to the game's spawning; id is the spawned blueprint's own GUID
+
+    [HarmonyPatch(typeof(UnitBlueprint), nameof(UnitBlueprint.SpawnWeapon))]
+    public class SpawnWeaponPatch
+    {
+        public static void Postfix(UnitBlueprint __instance, GameObject __result)
+        {
+            UnitMakerHelper.EditUnitWeapon(__instance.Entity.GUID.ToString(), __result, __instance, LandfallUnitDatabase.GetDatabase());
+        }
+    }
+
+    [HarmonyPatch(typeof(UnitBlueprint), nameof(UnitBlueprint.SpawnCombatMove))]
+    public class SpawnCombatMovePatch
+    {
+        public static void Postfix(UnitBlueprint __instance, GameObject __result, GameObject unitObject)
+        {
+            UnitMakerHelper.EditUnitCombatMove(__instance.Entity.GUID.ToString(), __result, __instance, unitObject, LandfallUnitDatabase.GetDatabase());
+        }
+    }
+
+    [HarmonyPatch(typeof(UnitBlueprint), nameof(UnitBlueprint.Spawn))]
+    public class SpawnPatch
+    {
+        public static void Postfix(UnitBlueprint __instance, GameObject __result)
+        {
+            UnitMakerHelper.EventsAfterSpawn(__result, __instance, __instance.Entity.GUID.ToString());
+        }
+    }
+}
