@@ -33,6 +33,16 @@ namespace Example
                     Console.WriteLine("    spawned riders: " + string.Join(", ", spawned.riders.Select(rider => rider.GetComponent<Unit>().unitBlueprint.Entity.Name)));
                 }
             }
+
+            // A Summoner's projectile, as the game fires it
+            LandfallUnitDatabase database = LandfallUnitDatabase.GetDatabase();
+            UnitBlueprint summoner = CustomUnitMaker.CreateNewUnit("Summoner", "8d0c7f5c-78a0-4cc0-ac5c-ab7f6ff74978");
+            UnitMakerHelper.NewUnitStats(summoner.Entity.GUID.ToString(), summoner, database.Weapons, database.CombatMoves, database.UnitBases, database.CharacterProps, database);
+            UnitProjectile projectile = new GameObject("Projectile").AddComponent<UnitProjectile>();
+            projectile.unitToSpawn = database.Units[20];
+            projectile.firedBy = summoner.Spawn(new Vector3(0f, 0f, 0f)).GetComponent<Unit>();
+            Console.WriteLine("A Summoner's projectile (" + projectile.unitToSpawn.Entity.Name + ") spawns: "
+                + string.Join(", ", Enumerable.Range(0, 5).Select(i => projectile.SpawnUnit(new Vector3(0f, 0f, 0f)).GetComponent<Unit>().unitBlueprint.Entity.Name)));
         }
     }
 }

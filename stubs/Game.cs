@@ -124,6 +124,18 @@ namespace Landfall.TABS
         }
     }
 
+    // A projectile that spawns a unit where it lands
+    public class UnitProjectile : MonoBehaviour
+    {
+        public UnitBlueprint unitToSpawn;
+        public Unit firedBy;
+
+        public GameObject SpawnUnit(Vector3 position)
+        {
+            return unitToSpawn.Spawn(position);
+        }
+    }
+
     public abstract class AttackEffect : MonoBehaviour
     {
         public abstract void DoEffect(Transform target);

@@ -31,4 +31,14 @@ namespace Landfall.TABS
             UnitMakerHelper.EventsAfterSpawn(__result, __instance, __instance.Entity.GUID.ToString());
         }
     }
+
+    [HarmonyPatch(typeof(UnitProjectile), nameof(UnitProjectile.SpawnUnit))]
+    public class ProjectileSpawnUnitPatch
+    {
+        public static void Prefix(UnitProjectile __instance)
+        {
+            UnitBlueprint parentUnit = __instance.firedBy.unitBlueprint;
+            __instance.unitToSpawn = UnitMakerHelper.EditProjectileUnitType(__instance.unitToSpawn, __instance.unitToSpawn.Entity.GUID.ToString(), parentUnit.Entity.GUID.ToString(), parentUnit, LandfallUnitDatabase.GetDatabase());
+        }
+    }
 }
