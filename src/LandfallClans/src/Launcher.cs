@@ -1,4 +1,3 @@
-using System.Linq;
 using BepInEx;
 using HarmonyLib;
 
@@ -13,7 +12,7 @@ namespace Landfall.TABS
             UnitMakerHelper.SetupCustomUnits();
 
             // Stats once all units exist: riders name units made later
-            foreach (UnitBlueprint unit in CustomUnitMaker.dico.Values.ToList())
+            foreach (UnitBlueprint unit in CustomUnitMaker.dico.Values)
             {
                 UnitMakerHelper.NewUnitStats(unit.Entity.GUID.ToString(), unit, database.Weapons, database.CombatMoves, database.UnitBases, database.CharacterProps, database);
             }
