@@ -1,10 +1,7 @@
 using System;
-using System.Diagnostics.CodeAnalysis;
-
-using Landfall.TABS;
 using UnityEngine;
 
-[global::System.Serializable]
+[Serializable]
 public struct CampaignInfo
 {
     public string m_description;
